@@ -46,9 +46,9 @@ namespace Daldevel.SearchBar
 		{
 			Application.EnableVisualStyles();
 			this.InitializeComponent();
+			this.txtSearch.Anchor = AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right;
 			this.toolStrip.Anchor =  AnchorStyles.Top | AnchorStyles.Right;
 			this.chkNewWindow.Anchor = AnchorStyles.Top | AnchorStyles.Right;
-			this.txtSearch.Anchor = AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right;
 
 			this.toolStrip.Renderer = new TransparentToolStripRenderer();
 			// This runs through the setter, so each new instance resets the persisted mode to
