@@ -66,7 +66,7 @@ namespace Daldevel.SearchBar.Tests
 			Assert.True(this.band.Controls.OfType<TextBox>().Single().Visible);
 			Assert.True(this.Button.Visible);
 			Assert.Equal("Search (en)", this.Button.Text);
-			Assert.Contains(this.Menu("Wikipedia"), this.Button.DropDownItems.OfType<ToolStripMenuItem>());
+			Assert.Equal(8, this.Button.DropDownItems.Count);
 			Assert.True(this.NewWindow.Visible);
 			Assert.False(this.NewWindow.Checked);
 		}
