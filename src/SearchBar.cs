@@ -51,9 +51,8 @@ namespace Daldevel.SearchBar
 			this.chkNewWindow.Anchor = AnchorStyles.Top | AnchorStyles.Right;
 
 			this.toolStrip.Renderer = new TransparentToolStripRenderer();
-			// This runs through the setter, so each new instance resets the persisted mode to
-			// WikiPedia and draws the initial button state.
-			this.Mode = SearchHelper.SearchMode.WikiPedia;
+			// Draws the initial button state of the persisted mode, which is kept.
+			this.SetControlStates();
 			this.MinSize = new Size(250, -1);
             MinimumSize = new Size(250, 0);
 			this.BackColor = Color.Transparent;

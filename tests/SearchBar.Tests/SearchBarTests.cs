@@ -125,6 +125,11 @@ namespace Daldevel.SearchBar.Tests
 			Assert.Equal(SearchHelper.SearchMode.Google, this.band.Mode);
 			Assert.Equal("Search", this.Button.Text);
 			Assert.Equal("http://www.google.com/search?q=Ada+Lovelace", this.browser.LocationURL);
+
+			using (SearchBar next = new SearchBar())
+			{
+				Assert.Equal(SearchHelper.SearchMode.Google, next.Mode);
+			}
 		}
 
 		[Fact]
