@@ -134,7 +134,7 @@ namespace Daldevel.SearchBar
         {
             Version v = null;
 
-            // Any exception from the check leaves v null and is reported as up to date.
+            // An exception from the check is shown as an error, not reported as up to date.
             try
             {
                 using (Daldevel.ToolBox.Component.WaitCursor cursor = new Daldevel.ToolBox.Component.WaitCursor())
@@ -142,8 +142,10 @@ namespace Daldevel.SearchBar
                     v = UpdateManager.CheckForUpdate();
                 }
             }
-            catch
-            { 
+            catch (Exception ex)
+            {
+                MessageBox.Show(String.Format("Could not check for update:\r\n{0}", ex.Message), Daldevel.TcpSpy.Forms.FrmAbout.AssemblyProduct, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return;
             }
 
             if(v == null)

@@ -179,6 +179,31 @@ namespace Daldevel.SearchBar.Tests
 		}
 
 		[Fact]
+		public void CheckForUpdateShowsAnUnreachableServiceAsAnError()
+		{
+			Settings.Default.UpdateUrl = "http://127.0.0.1:1/version";
+			string shown = null;
+			System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer();
+			timer.Interval = 100;
+			timer.Tick += delegate
+			{
+				// Mono's message box draws its text itself and keeps it in this field.
+				Form box = Application.OpenForms.OfType<Form>().SingleOrDefault(form => form != this.window);
+				if (box != null)
+				{
+					timer.Stop();
+					shown = (string)box.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(box);
+					box.Close();
+				}
+			};
+			timer.Start();
+
+			this.Menu("Check for update...").PerformClick();
+
+			Assert.StartsWith("Could not check for update:", shown);
+		}
+
+		[Fact]
 		public void AboutShowsProductAndVersionUntilOk()
 		{
 			string shown = null;
