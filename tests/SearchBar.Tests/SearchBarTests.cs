@@ -60,6 +60,30 @@ namespace Daldevel.SearchBar.Tests
 			typeof(Control).GetMethod("OnKeyPress", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(box, new object[] { new KeyPressEventArgs('\r') });
 		}
 
+		/// <summary>
+		/// Clicks the menu item and hands the window of type T that it opens, other than the band's, to
+		/// answer, which reads it and closes it; returns what answer read.
+		/// </summary>
+		private string ClickAndAnswer<T>(string menu, Func<T, string> answer) where T : Form
+		{
+			string shown = null;
+			System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer();
+			timer.Interval = 100;
+			timer.Tick += delegate
+			{
+				T dialog = Application.OpenForms.OfType<T>().SingleOrDefault(form => form != this.window);
+				if (dialog != null)
+				{
+					timer.Stop();
+					shown = answer(dialog);
+				}
+			};
+			timer.Start();
+
+			this.Menu(menu).PerformClick();
+			return shown;
+		}
+
 		[Fact]
 		public void StartsSitedWithSearchButtonAndNewWindowBoxUnchecked()
 		{
@@ -182,23 +206,14 @@ namespace Daldevel.SearchBar.Tests
 		public void CheckForUpdateShowsAnUnreachableServiceAsAnError()
 		{
 			Settings.Default.UpdateUrl = "http://127.0.0.1:1/version";
-			string shown = null;
-			System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer();
-			timer.Interval = 100;
-			timer.Tick += delegate
-			{
-				// Mono's message box draws its text itself and keeps it in this field.
-				Form box = Application.OpenForms.OfType<Form>().SingleOrDefault(form => form != this.window);
-				if (box != null)
-				{
-					timer.Stop();
-					shown = (string)box.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(box);
-					box.Close();
-				}
-			};
-			timer.Start();
 
-			this.Menu("Check for update...").PerformClick();
+			// Mono's message box draws its text itself and keeps it in this field.
+			string shown = this.ClickAndAnswer<Form>("Check for update...", delegate (Form box)
+			{
+				string text = (string)box.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(box);
+				box.Close();
+				return text;
+			});
 
 			Assert.StartsWith("Could not check for update:", shown);
 		}
@@ -206,22 +221,12 @@ namespace Daldevel.SearchBar.Tests
 		[Fact]
 		public void AboutShowsProductAndVersionUntilOk()
 		{
-			string shown = null;
-			System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer();
-			timer.Interval = 100;
-			timer.Tick += delegate
+			string shown = this.ClickAndAnswer<Daldevel.TcpSpy.Forms.FrmAbout>("About", delegate (Daldevel.TcpSpy.Forms.FrmAbout about)
 			{
-				Form about = Application.OpenForms.OfType<Daldevel.TcpSpy.Forms.FrmAbout>().SingleOrDefault();
-				if (about != null)
-				{
-					timer.Stop();
-					shown = about.Controls.OfType<Label>().Single().Text;
-					about.Controls.OfType<System.Windows.Forms.Button>().Single().PerformClick();
-				}
-			};
-			timer.Start();
-
-			this.Menu("About").PerformClick();
+				string text = about.Controls.OfType<Label>().Single().Text;
+				about.Controls.OfType<System.Windows.Forms.Button>().Single().PerformClick();
+				return text;
+			});
 
 			Assert.Contains("Wikipedia Search Bar", shown);
 			Assert.Contains("1.0.0.0", shown);
