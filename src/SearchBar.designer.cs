@@ -501,7 +501,7 @@ namespace Daldevel.SearchBar
         } else {
           SearchBar.RECT rc = new SearchBar.RECT(e.ClipRectangle);
           IntPtr hdc = e.Graphics.GetHdc();
-          int dr = DrawThemeParentBackground(this.Handle, hdc, ref rc);
+          DrawThemeParentBackground(this.Handle, hdc, ref rc);
           e.Graphics.ReleaseHdc(hdc);
         }
       }
