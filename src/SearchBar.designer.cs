@@ -430,7 +430,7 @@ namespace Daldevel.SearchBar
 
         #endregion
 
-        #region IOleCommandTarget Members
+        #region IInputObject Members
 
         public override int TranslateAcceleratorIO(ref MSG msg)
         {
