@@ -205,7 +205,7 @@ namespace Daldevel.SearchBar.Tests
 		[Fact]
 		public void CheckForUpdateShowsAnUnreachableServiceAsAnError()
 		{
-			Settings.Default.UpdateUrl = "http://127.0.0.1:1/version";
+			Settings.Default.UpdateUrl = SearchHelperTests.LoopbackService.UnusedUrl();
 
 			// Mono's message box draws its text itself and keeps it in this field.
 			string shown = this.ClickAndAnswer<Form>("Check for update...", delegate (Form box)

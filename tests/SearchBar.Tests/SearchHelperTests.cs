@@ -63,7 +63,7 @@ namespace Daldevel.SearchBar.Tests
 		/// <summary>
 		/// Answers one request on loopback with a UTF-8 body and keeps the path and query asked for.
 		/// </summary>
-		private sealed class LoopbackService : IDisposable
+		internal sealed class LoopbackService : IDisposable
 		{
 			private readonly HttpListener listener = new HttpListener();
 			public readonly string Url = UnusedUrl();
